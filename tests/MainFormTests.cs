@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using ZalsaVel.BizTalk;
 using ZalsaVel.BizTalk.Properties;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -36,6 +35,11 @@ namespace ZalsaVel.BizTalk.Tests
         private T Get<T>(string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private void Set(string name, object value)
+        {
+            typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
         }
 
         private object Call(string name, params object[] args)
@@ -130,7 +134,7 @@ namespace ZalsaVel.BizTalk.Tests
         public void SaveThenLoadGivesBackOptionsAndRows()
         {
             string bal = Path.Combine(folder, "list.bal");
-            typeof(MainForm).GetField("lastSaveFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, bal);
+            Set("lastSaveFile", bal);
             AddRow("Orders", @"C:\pkg\Orders.msi", "TEST", @"C:\pkg\Orders.xml");
             AddRow("Billing", @"C:\pkg\Billing.msi", "", "");
             Get<TextBox>("txtMgmtServer").Text = "SQL1";
@@ -144,7 +148,7 @@ namespace ZalsaVel.BizTalk.Tests
             Click("saveToolStripMenuItem_Click");
             Click("newSetToolStripMenuItem_Click");
             Assert.Empty(Rows.Items);
-            typeof(MainForm).GetField("lastSaveFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, bal);
+            Set("lastSaveFile", bal);
             Get<TextBox>("txtMgmtServer").Text = "";
             Get<CheckBox>("chkOverwrite").Checked = false;
             Get<CheckBox>("chkRunBatch").Checked = true;
@@ -170,7 +174,7 @@ namespace ZalsaVel.BizTalk.Tests
         {
             string bal = Path.Combine(folder, "short.bal");
             File.WriteAllText(bal, "<config><applicationList mgmtSvr=\"SQL1\" mgmtDb=\"MgmtDb\"><application name=\"Orders\" /></applicationList></config>");
-            typeof(MainForm).GetField("lastSaveFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, bal);
+            Set("lastSaveFile", bal);
             Get<CheckBox>("chkOverwrite").Checked = true;
             Get<CheckBox>("chkRunBatch").Checked = false;
             Get<TextBox>("txtDefaultEnv").Text = "DEV";
