@@ -15,23 +15,20 @@ namespace ZalsaVel.BizTalk.Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             new Thread(() => TdsServer.Program.Main(new[] { MainFormTests.Stubs, port.ToString() })) { IsBackground = true }.Start();
-            for (int i = 0; i < 50 && !Listening(port); i++)
-                Thread.Sleep(100);
+            for (int i = 0; i < 50; i++)
+            {
+                try
+                {
+                    new TcpClient("localhost", port).Close();
+                    break;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
 
             Assert.Equal("3.5.1602..0 (2006-03-01 12:00:00)", new BTSDBDAL("localhost," + port, "BizTalkMgmtDb").GetBTSVersion());
-        }
-
-        private static bool Listening(int port)
-        {
-            try
-            {
-                new TcpClient("127.0.0.1", port).Close();
-                return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
     }
 }
