@@ -150,7 +150,7 @@ namespace ZalsaVel.BizTalk
             this.clearEnvironmentToolStripMenuItem.Name = "clearEnvironmentToolStripMenuItem";
             this.clearEnvironmentToolStripMenuItem.Size = new System.Drawing.Size(173, 22);
             this.clearEnvironmentToolStripMenuItem.Text = "Clear environment";
-            this.clearEnvironmentToolStripMenuItem.Click += new System.EventHandler(this.clearApplicationToolStripMenuItem_Click);
+            this.clearEnvironmentToolStripMenuItem.Click += new System.EventHandler(this.clearEnvironmentToolStripMenuItem_Click);
             // 
             // removeMSIToolStripMenuItem
             // 

@@ -97,7 +97,7 @@ namespace ZalsaVel.BizTalk
             }
         }
 
-        private void clearApplicationToolStripMenuItem_Click(object sender, EventArgs e)
+        private void clearEnvironmentToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (System.Windows.Forms.ListViewItem lvi in lvwMSIs.SelectedItems)
             {

@@ -213,7 +213,7 @@ namespace ZalsaVel.BizTalk.Tests
             Click("lvwMSIs_DoubleClick");
             Assert.Equal("PROD", environment.Text);
 
-            Click("clearApplicationToolStripMenuItem_Click");
+            Click("clearEnvironmentToolStripMenuItem_Click");
             Click("clearBindingFileToolStripMenuItem_Click");
             Assert.Equal(new[] { "", "", "PROD", "b.xml" }, new[] { Rows.Items[0].SubItems[2].Text, Rows.Items[0].SubItems[3].Text, Rows.Items[1].SubItems[2].Text, Rows.Items[1].SubItems[3].Text });
 
