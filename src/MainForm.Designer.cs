@@ -53,7 +53,7 @@ namespace ZalsaVel.BizTalk
             this.label6 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.txtBatchFile = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdBatchFile = new System.Windows.Forms.Button();
             this.saveFileDialogCMD = new System.Windows.Forms.SaveFileDialog();
             this.lvwMSIs = new ZalsaVel.Controls.DragAndDropListView();
             this.columnHeaderBindingFile = new System.Windows.Forms.ColumnHeader();
@@ -278,16 +278,16 @@ namespace ZalsaVel.BizTalk
             this.txtBatchFile.Size = new System.Drawing.Size(272, 20);
             this.txtBatchFile.TabIndex = 18;
             // 
-            // button1
+            // cmdBatchFile
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.Location = new System.Drawing.Point(376, 269);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(47, 23);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "- - -";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.cmdBatchFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.cmdBatchFile.Location = new System.Drawing.Point(376, 269);
+            this.cmdBatchFile.Name = "cmdBatchFile";
+            this.cmdBatchFile.Size = new System.Drawing.Size(47, 23);
+            this.cmdBatchFile.TabIndex = 19;
+            this.cmdBatchFile.Text = "- - -";
+            this.cmdBatchFile.UseVisualStyleBackColor = true;
+            this.cmdBatchFile.Click += new System.EventHandler(this.cmdBatchFile_Click);
             // 
             // saveFileDialogCMD
             // 
@@ -531,7 +531,7 @@ namespace ZalsaVel.BizTalk
             this.Controls.Add(this.chkPause);
             this.Controls.Add(this.chkRunMSI);
             this.Controls.Add(this.lvwMSIs);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.cmdBatchFile);
             this.Controls.Add(this.txtBatchFile);
             this.Controls.Add(this.label7);
             this.Controls.Add(this.txtDefaultEnv);
@@ -583,7 +583,7 @@ namespace ZalsaVel.BizTalk
         private System.Windows.Forms.ToolStripMenuItem clearEnvironmentToolStripMenuItem;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TextBox txtBatchFile;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdBatchFile;
         private System.Windows.Forms.SaveFileDialog saveFileDialogCMD;
         private System.Windows.Forms.ToolStripMenuItem removeMSIToolStripMenuItem;
         private ZalsaVel.Controls.DragAndDropListView lvwMSIs;

@@ -183,7 +183,7 @@ namespace ZalsaVel.BizTalk
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void cmdBatchFile_Click(object sender, EventArgs e)
         {
             saveFileDialogCMD.FileName = txtBatchFile.Text;
             if (saveFileDialogCMD.ShowDialog() == System.Windows.Forms.DialogResult.OK)
