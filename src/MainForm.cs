@@ -31,7 +31,7 @@ namespace ZalsaVel.BizTalk
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             // Import stays disabled until the BTSTask path points to an existing file; choosing
             // one through lblBTSTask_Click enables it again.

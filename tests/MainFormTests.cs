@@ -21,7 +21,7 @@ namespace ZalsaVel.BizTalk.Tests
 
         public MainFormTests()
         {
-            // An existing BTSTask file keeps Form1_Load from opening its warning box.
+            // An existing BTSTask file keeps MainForm_Load from opening its warning box.
             Settings.Default.BTSTask = Path.Combine(Stubs, "BTSTask.exe");
             Directory.CreateDirectory(folder);
         }
@@ -82,7 +82,7 @@ namespace ZalsaVel.BizTalk.Tests
             Get<TextBox>("txtMgmtServer").Text = "";
             Get<TextBox>("txtMgmtDb").Text = "";
 
-            Click("Form1_Load");
+            Click("MainForm_Load");
 
             Assert.Equal(".", Settings.Default.LastMgmtServer);
             Assert.Equal("BizTalkMgmtDb", Settings.Default.LastMgmtDb);
