@@ -299,8 +299,8 @@ namespace ZalsaVel.BizTalk
                 XmlNode entryNode = xmlDoc.SelectSingleNode("config/applicationList");
                 // mgmtSvr and mgmtDb are read with no fallback, unlike the attributes below.
                 // SaveBAL always writes both of them.
-                txtMgmtServer.Text = N(entryNode.Attributes.GetNamedItem("mgmtSvr").Value);
-                txtMgmtDb.Text = N(entryNode.Attributes.GetNamedItem("mgmtDb").Value);
+                txtMgmtServer.Text = NullToEmpty(entryNode.Attributes.GetNamedItem("mgmtSvr").Value);
+                txtMgmtDb.Text = NullToEmpty(entryNode.Attributes.GetNamedItem("mgmtDb").Value);
                 chkOverwrite.Checked = Boolean.Parse(ReadAttribute(entryNode, "overwrite", "false"));
                 chkRunMSI.Checked = Boolean.Parse(ReadAttribute(entryNode, "runMSI", "false"));
                 chkPause.Checked = Boolean.Parse(ReadAttribute(entryNode, "pause", "false"));
@@ -337,15 +337,15 @@ namespace ZalsaVel.BizTalk
                 // The file layout is config/applicationList, carrying the settings as attributes,
                 // with one application child per row. OpenBal reads back exactly these names.
                 xmlDoc.LoadXml("<config><applicationList></applicationList></config>");
-                XmlNode node1 = xmlDoc.SelectSingleNode("config/applicationList");
-                AddAttribute(node1, "mgmtSvr", txtMgmtServer.Text);
-                AddAttribute(node1, "mgmtDb", txtMgmtDb.Text);
-                AddAttribute(node1, "overwrite", chkOverwrite.Checked.ToString());
-                AddAttribute(node1, "runMSI", chkRunMSI.Checked.ToString());
-                AddAttribute(node1, "pause", chkPause.Checked.ToString());
-                AddAttribute(node1, "runBatch", chkRunBatch.Checked.ToString());
-                AddAttribute(node1, "defaultEnv", txtDefaultEnv.Text);
-                AddAttribute(node1, "batchFile", txtBatchFile.Text);
+                XmlNode entryNode = xmlDoc.SelectSingleNode("config/applicationList");
+                AddAttribute(entryNode, "mgmtSvr", txtMgmtServer.Text);
+                AddAttribute(entryNode, "mgmtDb", txtMgmtDb.Text);
+                AddAttribute(entryNode, "overwrite", chkOverwrite.Checked.ToString());
+                AddAttribute(entryNode, "runMSI", chkRunMSI.Checked.ToString());
+                AddAttribute(entryNode, "pause", chkPause.Checked.ToString());
+                AddAttribute(entryNode, "runBatch", chkRunBatch.Checked.ToString());
+                AddAttribute(entryNode, "defaultEnv", txtDefaultEnv.Text);
+                AddAttribute(entryNode, "batchFile", txtBatchFile.Text);
                 XmlNode childNode;
                 foreach (System.Windows.Forms.ListViewItem lvi in lvwMSIs.Items)
                 {
@@ -354,7 +354,7 @@ namespace ZalsaVel.BizTalk
                     AddAttribute(childNode, "msi", lvi.SubItems[1].Text);
                     AddAttribute(childNode, "env", lvi.SubItems[2].Text);
                     AddAttribute(childNode, "binding", lvi.SubItems[3].Text);
-                    node1.AppendChild(childNode);
+                    entryNode.AppendChild(childNode);
                 }
                 xmlDoc.Save(lastSaveFile);
                 result = true;
@@ -397,7 +397,7 @@ namespace ZalsaVel.BizTalk
         /// <summary>
         /// Returns "" for null; otherwise returns the value's ToString().
         /// </summary>
-        private string N(object anyVal)
+        private string NullToEmpty(object anyVal)
         {
             if (anyVal != null)
                 return anyVal.ToString();
