@@ -107,7 +107,6 @@ namespace ZalsaVel.BizTalk
 
         private void cmdImport_Click(object sender, EventArgs e)
         {
-            string sCommand = "";
             StringBuilder sb = new StringBuilder();
             if (txtBatchFile.Text.Length == 0)
             {
@@ -160,12 +159,11 @@ namespace ZalsaVel.BizTalk
                 {
                     sb.Append("pause");
                 }
-                sCommand = sb.ToString();
                 // CreateText replaces any existing file at this path. The writer is closed before
                 // Process.Start, so the script is fully on disk when it runs.
                 using (StreamWriter sw = System.IO.File.CreateText(txtBatchFile.Text))
                 {
-                    sw.Write(sCommand);
+                    sw.Write(sb.ToString());
                     sw.Flush();
                     sw.Close();
                     if (chkRunBatch.Checked)
