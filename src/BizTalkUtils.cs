@@ -15,9 +15,7 @@ namespace ZalsaVel.BizTalk
             RegistryKey reg = null;
             try
             {
-                // Opening for write needs rights to change machine-wide keys, although only reads
-                // follow.
-                reg = Registry.LocalMachine.OpenSubKey(bizTalkAdminKey, true);
+                reg = Registry.LocalMachine.OpenSubKey(bizTalkAdminKey);
                 sqlServer = reg.GetValue("MgmtDBServer").ToString();
 
                 reg.Close();
@@ -40,7 +38,7 @@ namespace ZalsaVel.BizTalk
             RegistryKey reg = null;
             try
             {
-                reg = Registry.LocalMachine.OpenSubKey(bizTalkAdminKey, true);
+                reg = Registry.LocalMachine.OpenSubKey(bizTalkAdminKey);
                 dbName = reg.GetValue("MgmtDBName").ToString();
 
                 reg.Close();
