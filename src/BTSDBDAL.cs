@@ -37,20 +37,18 @@ namespace ZalsaVel.BizTalk
                     using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                     {
                         da.Fill(sqlds);
-                        // A filled table with no rows would fail on the row lookup below.
-                        if (sqlds.Tables.Count == 1)
+                        if (sqlds.Tables.Count == 1 && sqlds.Tables[0].Rows.Count > 0)
                         {
                             DataRow dr = sqlds.Tables[0].Rows[0];
 
-                            // Produces text like "3.12.174..0 (date)", with the build and revision
-                            // parted by two dots.
+                            // Produces text like "3.12.174.0 (date)".
                             version =
                                 dr["ProductMajor"].ToString() +
                                 "." +
                                 dr["ProductMinor"].ToString() +
                                 "." +
                                 dr["ProductBuildNumber"].ToString() +
-                                ".." +
+                                "." +
                                 dr["ProductRevision"].ToString() +
                                 " (" +
                                 dr["Modified"].ToString() + ")";
@@ -58,7 +56,7 @@ namespace ZalsaVel.BizTalk
                     }
                 }
             }
-            // Stays empty when the query returns no table.
+            // Stays empty when the query returns no table or no row.
             return version;
         }
     }

@@ -28,7 +28,7 @@ namespace ZalsaVel.BizTalk.Tests
                 }
             }
 
-            Assert.Equal("3.5.1602..0 (2006-03-01 12:00:00)", new BTSDBDAL("localhost," + port, "BizTalkMgmtDb").GetBTSVersion());
+            Assert.Equal("3.5.1602.0 (2006-03-01 12:00:00)", new BTSDBDAL("localhost," + port, "BizTalkMgmtDb").GetBTSVersion());
         }
     }
 }
